@@ -271,6 +271,7 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
             // bandedGridColumn_Status
             // 
             this.bandedGridColumn_Status.Caption = "Send Code";
+            this.bandedGridColumn_Status.ColumnEdit = this.repositoryItemLookUpEdit_StatusCode;
             this.bandedGridColumn_Status.FieldName = "Send_Code";
             this.bandedGridColumn_Status.Name = "bandedGridColumn_Status";
             this.bandedGridColumn_Status.OptionsColumn.AllowEdit = false;

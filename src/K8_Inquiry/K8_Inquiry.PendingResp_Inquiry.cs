@@ -22,12 +22,12 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
 		public PendingResp_Inquiry(ref bool lTrue)
 		{
 	
-			Table_Header = CDS_TableInfo.CD1Table.JobHeader;
-			Table_Send = CDS_TableInfo.CD1Table.CD1_Send;
-			Table_Trader = CDS_TableInfo.CD1Table.JobTrader;
-			Table_RespHdr = CDS_TableInfo.CD1Table.CD1_RespHDR;
-			Table_RespTrx  = CDS_TableInfo.CD1Table.CD1_RespTrx;
-			Table_RespSTT  = CDS_TableInfo.CD1Table.CD1_RespStt;
+			Table_Header = CDS_TableInfo.CD8Table.JobHeader;
+			Table_Send = CDS_TableInfo.CD8Table.CD8_Send;
+			Table_Trader = CDS_TableInfo.CD8Table.JobTrader;
+			Table_RespHdr = CDS_TableInfo.CD8Table.CD8_RespHDR;
+			Table_RespTrx  = CDS_TableInfo.CD8Table.CD8_RespTrx;
+			Table_RespSTT  = CDS_TableInfo.CD8Table.CD8_RespStt;
 			Table_ResponseCode  = CDS_TableInfo.StdTable.ResponseCode;
 
 			TableList = "Table_JobRegister";

@@ -1,0 +1,10 @@
+-- Reference database: the SMK code tables the screens look codes up in. No sample rows.
+CREATE TABLE IF NOT EXISTS SMK_StatusCode (
+  CODE VARCHAR(10) NOT NULL PRIMARY KEY,
+  DESCRIPTION VARCHAR(100) NULL
+);
+
+CREATE TABLE IF NOT EXISTS SMK_ErrorCode (
+  CODE VARCHAR(10) NOT NULL PRIMARY KEY,
+  DESCRIPTION VARCHAR(100) NULL
+);
