@@ -287,7 +287,7 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
             }
 
             DataRow lRow;
-            lRow = CDSConnect.DBDataset.Tables[TableList].Rows[lRowHandle];
+            lRow = bandedGridView1.GetFocusedDataRow();
             lRow["SELECT"] = true;
             
             // The index is recorded so the check box handler can untick this row when another row
@@ -434,7 +434,7 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
                 return;
             }
 
-            DataRow drow = CDS_DBDataset.Tables[TableList].Rows[e.RowHandle];
+            DataRow drow = bandedGridView1.GetDataRow(e.RowHandle);
 
             String msgtype = drow["MSG_TYPE"].ToString().Trim();
             switch (msgtype)

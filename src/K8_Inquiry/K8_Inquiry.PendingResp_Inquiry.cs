@@ -255,8 +255,8 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
 			// Nothing is then ticked.
 			if(sel<0)
 				return ;
-			// The focused row handle is used directly as an index into the table's Rows.
-			dRow = CDSConnect.DBDataset.Tables[TableList].Rows[sel] ;
+			// The focused data row comes from the view, so a filtered grid ticks the row shown.
+			dRow = this.bandedGridView1.GetFocusedDataRow();
 			dRow["SELECT"]= true;
 			mPointer[0] = sel;
 		}
@@ -273,6 +273,13 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
 				JobKey .BranchID = GlobalParameter.BranchID ;
 				JobKey .Job_No = dRow[0]["Job_NO"].ToString();
 				JobKey .EntryMode = "View";
+
+				Form frmNew = new K8_ViewData.ViewReseponse(JobKey, ref lOpen, ref CDSConnect);
+				frmNew.Name = "K8-View";
+				if (lOpen)
+				{
+					frmNew.ShowDialog();
+				}
 			}
 			else
 			{

@@ -220,7 +220,7 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
             // Negative handles, such as the auto filter row, are not data rows and are skipped.
             if (rowPosition < 0) return;
 
-            System.Data.DataRow dr = CDSConnect.DBDataset.Tables[TableList].Rows[rowPosition];
+            System.Data.DataRow dr = bandedGridView1.GetFocusedDataRow();
             dr["SELECT"] = true;
             mPointer[0] = rowPosition;
         }
