@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
+using MySqlConnector;
 
 using SolvoRio.Library.DBComponents;
 using SolvoRio.Library_Resources;
@@ -14,6 +15,7 @@ namespace SolvoRio.VELNENIA.K1_Inquiry
     public class FollowUp_BaseClass
     {
         private SqlDataAdapter DBSQLAdapter = new SqlDataAdapter();
+        private MySqlDataAdapter DBMySQLAdapter = new MySqlDataAdapter();
         private DataSet DBDataset = new DataSet();
         private DBMethods DBAccess = new DBMethods();
 
@@ -192,11 +194,10 @@ namespace SolvoRio.VELNENIA.K1_Inquiry
                         DBSQLAdapter.Update(this.DBDataset, this.DBTableName);
                         break;
                     case "MYSQL":
+                        DBMySQLAdapter.Update(this.DBDataset, this.DBTableName);
                         break;
                 }
-                // This marks every row Unchanged so the next Update does not send them again. It
-                // also runs when DBType is MYSQL, where nothing was written, so pending edits are
-                // dropped without being saved.
+                // This marks every row Unchanged so the next Update does not send them again.
                 this.DBDataset.Tables[this.DBTableName].AcceptChanges();
                 res = true;
             }
@@ -228,6 +229,7 @@ namespace SolvoRio.VELNENIA.K1_Inquiry
                         DBSQLAdapter.Update(pDBDataset, this.DBTableName);
                         break;
                     case "MYSQL":
+                        DBMySQLAdapter.Update(pDBDataset, this.DBTableName);
                         break;
                 }
                 pDBDataset.Tables[this.DBTableName].AcceptChanges();
@@ -241,14 +243,15 @@ namespace SolvoRio.VELNENIA.K1_Inquiry
         }
         #region "Setup SQLCommand"
         /// <summary>
-        /// Only MSSQL gets command text. For any other DBType the strings keep whatever they held
-        /// before.
+        /// MSSQL and MYSQL get the same command text. For any other DBType the strings keep whatever
+        /// they held before.
         /// </summary>
         private void SetDBSQLString()
         {
             switch (SolvoRio.Library.DBComponents.DBPara.DBType)
             {
                 case "MSSQL":
+                case "MYSQL":
                     SQLCmd_String.Insert_SQLString = "INSERT INTO " + this.DBTableName + 
                             " (BranchID, Job_No, Counter, Remarks, Status, User_ID, Created_Date, Updated_Date)" +
                             "VALUES (@BranchID, @Job_No, @Counter, @Remarks, @Status, @User_ID, @Created_Date, @Updated_Date)";
@@ -264,8 +267,6 @@ namespace SolvoRio.VELNENIA.K1_Inquiry
               "WHERE (BranchID = @OriginalBranchID) AND (Job_No = @OriginalJob_No) AND (Counter = @OriginalCounter)";
                     SQLCmd_String.Delete_SQLString = "DELETE FROM " + this.DBTableName + 
             " WHERE (BranchID = @OriginalBranchID) AND (Job_No = @OriginalJob_No) AND (Counter = @OriginalCounter)";
-                    break;
-                case "MYSQL":
                     break;
             }
         }
@@ -298,6 +299,17 @@ namespace SolvoRio.VELNENIA.K1_Inquiry
 
                     break;
                 case "MYSQL":
+                    MySqlCommand myInsert = new MySqlCommand(SQLCmd_String.Insert_SQLString);
+                    SetDBParameter(ref myInsert);
+                    this.DBMySQLAdapter.InsertCommand = myInsert;
+
+                    MySqlCommand myUpdate = new MySqlCommand(SQLCmd_String.Update_SQLString);
+                    SetDBParameter(ref myUpdate);
+                    this.DBMySQLAdapter.UpdateCommand = myUpdate;
+
+                    MySqlCommand myDelete = new MySqlCommand(SQLCmd_String.Delete_SQLString);
+                    SetDBParameter(ref myDelete);
+                    this.DBMySQLAdapter.DeleteCommand = myDelete;
                     break;
             }
         }
@@ -317,12 +329,29 @@ namespace SolvoRio.VELNENIA.K1_Inquiry
             cmd.Parameters.Add(new SqlParameter("@Created_Date", SqlDbType.DateTime, 20, "Created_Date"));
             cmd.Parameters.Add(new SqlParameter("@Updated_Date", SqlDbType.DateTime, 20, "Updated_Date"));
 
-            // These bind to the same source columns as @BranchID, @Job_No and @Counter with the
-            // default Current version, so the WHERE clause matches on the row's current key
-            // values, not the values it was loaded with.
-            cmd.Parameters.Add(new SqlParameter("@OriginalBranchID", SqlDbType.NVarChar, 3, "BranchID"));
-            cmd.Parameters.Add(new SqlParameter("@OriginalJob_No", SqlDbType.NVarChar, 10, "Job_No"));
-            cmd.Parameters.Add(new SqlParameter("@OriginalCounter", SqlDbType.BigInt, 10, "Counter"));
+            // These bind to the same source columns as @BranchID, @Job_No and @Counter in their
+            // Original version, so the WHERE clause matches on the key values the row was loaded
+            // with, even when the caller changed the key.
+            cmd.Parameters.Add(new SqlParameter("@OriginalBranchID", SqlDbType.NVarChar, 3, "BranchID") { SourceVersion = DataRowVersion.Original });
+            cmd.Parameters.Add(new SqlParameter("@OriginalJob_No", SqlDbType.NVarChar, 10, "Job_No") { SourceVersion = DataRowVersion.Original });
+            cmd.Parameters.Add(new SqlParameter("@OriginalCounter", SqlDbType.BigInt, 10, "Counter") { SourceVersion = DataRowVersion.Original });
+        }
+        private void SetDBParameter(ref MySqlCommand cmd)
+        {
+            cmd.Parameters.Clear();
+            cmd.Connection = DBAccess.MYSQLConnection;
+            cmd.CommandType = CommandType.Text;
+            cmd.Parameters.Add(new MySqlParameter("@BranchID", MySqlDbType.VarChar, 3, "BranchID"));
+            cmd.Parameters.Add(new MySqlParameter("@Job_No", MySqlDbType.VarChar, 10, "Job_No"));
+            cmd.Parameters.Add(new MySqlParameter("@Counter", MySqlDbType.Int64, 10, "Counter"));
+            cmd.Parameters.Add(new MySqlParameter("@Remarks", MySqlDbType.Text, 5000, "Remarks"));
+            cmd.Parameters.Add(new MySqlParameter("@Status", MySqlDbType.VarChar, 5, "Status"));
+            cmd.Parameters.Add(new MySqlParameter("@User_ID", MySqlDbType.VarChar, 10, "User_ID"));
+            cmd.Parameters.Add(new MySqlParameter("@Created_Date", MySqlDbType.DateTime, 20, "Created_Date"));
+            cmd.Parameters.Add(new MySqlParameter("@Updated_Date", MySqlDbType.DateTime, 20, "Updated_Date"));
+            cmd.Parameters.Add(new MySqlParameter("@OriginalBranchID", MySqlDbType.VarChar, 3, "BranchID") { SourceVersion = DataRowVersion.Original });
+            cmd.Parameters.Add(new MySqlParameter("@OriginalJob_No", MySqlDbType.VarChar, 10, "Job_No") { SourceVersion = DataRowVersion.Original });
+            cmd.Parameters.Add(new MySqlParameter("@OriginalCounter", MySqlDbType.Int64, 10, "Counter") { SourceVersion = DataRowVersion.Original });
         }
         #endregion
     }
