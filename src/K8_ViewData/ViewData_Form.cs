@@ -43,7 +43,6 @@ namespace SolvoRio.VELNENIA.K8_ViewData
 
             GridControl grid = new GridControl { Dock = DockStyle.Fill, Name = "grid_" + TableName };
             BandedGridView view = new BandedGridView { GridControl = grid };
-            view.OptionsView.ShowFooter = true;
             grid.MainView = view;
             grid.DataSource = Connect.DBDataset.Tables[TableName];
 
