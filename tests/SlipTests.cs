@@ -28,6 +28,22 @@ namespace SolvoRio.VELNENIA.Tests
         }
 
         [Fact]
+        public void AllSubmitted_SpaceInAFilteredGrid_PicksTheRowUnderTheCursor_AndThePickBoxMovesThatPick()
+        {
+            using (Form screen = Ui.Open<AllSubmitedJob_Inquiry>())
+            {
+                Ui.TypeFilter(screen, "NAME", "Gamma");
+                Ui.View(screen).FocusedRowHandle = 1;
+                Assert.Equal("No Responses", Ui.Opened(() => Ui.Press(screen, Keys.Space)).Single().Message);
+                Assert.Equal(new[] { "J3" }, Ui.Picked(screen));
+
+                Ui.View(screen).FocusedRowHandle = 0;
+                Ui.PickBox(screen);
+                Assert.Equal(new[] { "J2" }, Ui.Picked(screen));
+            }
+        }
+
+        [Fact]
         public void Pending_FilteredToPendingResp_SpaceOpensThatRowsResponses()
         {
             using (Form screen = Ui.Open<PendingResp_Inquiry>())

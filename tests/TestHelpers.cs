@@ -128,6 +128,13 @@ namespace SolvoRio.VELNENIA.Tests
                 new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
         }
 
+        /// <summary>A click on the Pick box's editor alone, as the editor raises it, without the grid's own MouseClick.</summary>
+        public static void PickBox(Form screen)
+        {
+            object pick = Field<object>(screen, "repositoryItemCheckEdit1");
+            pick.GetType().GetMethod("RaiseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pick, null);
+        }
+
         public static void Press(Form screen, Keys key)
         {
             Invoke(screen, "OnKeyDown", new KeyEventArgs(key));

@@ -24,6 +24,27 @@ namespace SolvoRio.VELNENIA.Tests
             }
         }
 
+        [Theory]
+        [InlineData(typeof(RegisteredJob_Inquiry), "J2")]
+        [InlineData(typeof(AllSubmitedJob_Inquiry), "J2")]
+        [InlineData(typeof(PendingResp_Inquiry), "J2")]
+        [InlineData(typeof(ErrorJob_Inquiry), "J3")]
+        public void PickBoxEditor_TicksTheFocusedRowOfAFilteredGrid_AndNothingWhenNoRowHasFocus(System.Type screenType, string job)
+        {
+            using (Form screen = (Form)typeof(Ui).GetMethod("Open").MakeGenericMethod(screenType).Invoke(null, null))
+            {
+                Ui.TypeFilter(screen, "Job_No", "none");
+                Ui.PickBox(screen);
+                Assert.Empty(Ui.Picked(screen));
+
+                Ui.TypeFilter(screen, "Job_No", job);
+                Ui.View(screen).FocusedRowHandle = 0;
+                Ui.PickBox(screen);
+                Ui.PickBox(screen);
+                Assert.Equal(new[] { job }, Ui.Picked(screen));
+            }
+        }
+
         [Fact]
         public void ViewJobDetails_F5_OpensThePickedJobOnly_OrAsksForOneRecord()
         {

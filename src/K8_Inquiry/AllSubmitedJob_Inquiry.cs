@@ -290,9 +290,9 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
             lRow = bandedGridView1.GetFocusedDataRow();
             lRow["SELECT"] = true;
             
-            // The index is recorded so the check box handler can untick this row when another row
-            // is picked.
-            mPointer[0] = lRowHandle;
+            // The row's table index is recorded so the check box handler can untick this row when
+            // another row is picked.
+            mPointer[0] = CDSConnect.DBDataset.Tables[TableList].Rows.IndexOf(lRow);
         }
         
         private void ViewResp_Menu() 
@@ -330,6 +330,7 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
                         // second form.
                         lform.ShowDialog();
                     }
+                    lform.Dispose();
                 }
                 else
                 {
@@ -374,8 +375,13 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
         /// </summary>
         private void repositoryItemCheckEdit1_Click(object sender, System.EventArgs e)
         {
-            int lRowHandle = System.Convert.ToInt32(bandedGridView1.FocusedRowHandle);
+            // The focused row's index in the table, -1 when no data row has focus (nothing is picked).
+            int lRowHandle = CDSConnect.DBDataset.Tables[TableList].Rows.IndexOf(bandedGridView1.GetFocusedDataRow());
             int lRowCounts = CDSConnect.DBDataset.Tables[TableList].Rows.Count;
+            if (lRowHandle < 0)
+            {
+                return;
+            }
             
             if (mPointer[0] < 0) 
             {                

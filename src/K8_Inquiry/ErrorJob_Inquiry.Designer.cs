@@ -509,7 +509,7 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
 			DataRow OneRow = bandedGridView1.GetFocusedDataRow();
 			OneRow["SELECT"]= true;
 		    
-			mPointer[0] = FocusRowHandle;
+			mPointer[0] = CDSConnect.DBDataset.Tables[TableList].Rows.IndexOf(OneRow);
 		}
 
 		private void ViewResp_Menu()
@@ -531,6 +531,7 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
 				{
 					InquiryForm.ShowDialog();
 				}
+				InquiryForm.Dispose();
 			}
 			else
 			{
@@ -565,8 +566,11 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
 		private void repositoryItemCheckEdit1_Click(object sender, System.EventArgs e)
 		{
 			int FocusRowHandle;
-			FocusRowHandle = Convert.ToInt32(bandedGridView1.FocusedRowHandle);
+			// The focused row's index in the table, -1 when no data row has focus (nothing is picked).
+			FocusRowHandle = CDSConnect.DBDataset.Tables[TableList].Rows.IndexOf(bandedGridView1.GetFocusedDataRow());
 			int lCount = CDSConnect.DBDataset.Tables[TableList].Rows.Count;
+			if(FocusRowHandle < 0)
+				return;
 			// Check: To turn off last pointer
 			if(mPointer[0] < 0)
 			{

@@ -258,7 +258,7 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
 			// The focused data row comes from the view, so a filtered grid ticks the row shown.
 			dRow = this.bandedGridView1.GetFocusedDataRow();
 			dRow["SELECT"]= true;
-			mPointer[0] = sel;
+			mPointer[0] = CDSConnect.DBDataset.Tables[TableList].Rows.IndexOf(dRow);
 		}
 		#endregion
 
@@ -280,6 +280,7 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
 				{
 					frmNew.ShowDialog();
 				}
+				frmNew.Dispose();
 			}
 			else
 			{
@@ -314,8 +315,11 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
 
 		private void repositoryItemCheckEdit1_Click(object sender, System.EventArgs e)
 		{
-			int sel= Convert.ToInt32(bandedGridView1 .FocusedRowHandle) ;
+			// The focused row's index in the table, -1 when no data row has focus (nothing is picked).
+			int sel= CDSConnect.DBDataset.Tables[TableList].Rows.IndexOf(bandedGridView1.GetFocusedDataRow()) ;
 			int max = CDSConnect.DBDataset.Tables[TableList].Rows.Count ;
+			if (sel < 0)
+				return ;
 			// mPointer[0] holds the table row index of the one ticked row, with -1 meaning none.
 			// Ticking another row unticks the old one, so at most one row is true through this
 			// path.

@@ -222,7 +222,7 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
 
             System.Data.DataRow dr = bandedGridView1.GetFocusedDataRow();
             dr["SELECT"] = true;
-            mPointer[0] = rowPosition;
+            mPointer[0] = CDSConnect.DBDataset.Tables[TableList].Rows.IndexOf(dr);
         }
 
         /// <summary>
@@ -246,6 +246,7 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
                 {
                     tForm.ShowDialog();
                 }
+                tForm.Dispose();
             }
             else
             {
@@ -285,8 +286,10 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
         private void repositoryItemCheckEdit1_Click(object sender, EventArgs e)
         {
             Tools.Clear_RowSelect(TableList, ref CDSConnect.DBDataset);
-            int rowPosition = Convert.ToInt32(bandedGridView1.FocusedRowHandle);
+            // The focused row's index in the table, -1 when no data row has focus (nothing is picked).
+            int rowPosition = CDSConnect.DBDataset.Tables[TableList].Rows.IndexOf(bandedGridView1.GetFocusedDataRow());
             int dataRowCount = CDSConnect.DBDataset.Tables[TableList].Rows.Count;
+            if (rowPosition < 0) return;
 
             // mPointer[0] must be a valid row index before it is used to touch the table.
             if (mPointer.Length > 0 && mPointer[0] < dataRowCount && mPointer[0] >= 0)
