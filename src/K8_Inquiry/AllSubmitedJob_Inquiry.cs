@@ -122,7 +122,7 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
         /*****************************************************/
         // E:: Event
 
-        private void NewInquiry_Load(object sender, System.EventArgs e)
+        private void AllSubmitedJob_Inquiry_Load(object sender, System.EventArgs e)
         {
             // The stored index of the last picked row starts at -1, which the check box handler
             // reads as "nothing picked yet".
@@ -348,7 +348,7 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
             ViewResp_Menu();
         }
 
-        private void RegisteredJob_Inquiry_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void AllSubmitedJob_Inquiry_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             // KeyPreview is on, so these keys reach the form even while the grid has focus.
             string lKeyValue = e.KeyCode.ToString().ToUpper();
@@ -417,7 +417,7 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
             }                                                            
         }
         
-        private void RegisteredJob_Inquiry_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void AllSubmitedJob_Inquiry_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             string lKeyValue = e.KeyCode.ToString().ToUpper();
 
@@ -802,9 +802,9 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
             this.KeyPreview = true;
             this.Name = "AllSubmitedJob_Inquiry";
             this.Text = "K8 - Submited Job Listing";
-            this.Load += new System.EventHandler(this.NewInquiry_Load);
-            this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.RegisteredJob_Inquiry_KeyUp);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.RegisteredJob_Inquiry_KeyDown);
+            this.Load += new System.EventHandler(this.AllSubmitedJob_Inquiry_Load);
+            this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.AllSubmitedJob_Inquiry_KeyUp);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.AllSubmitedJob_Inquiry_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).EndInit();
             this.groupControl1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.grid_SendJob)).EndInit();

@@ -327,7 +327,7 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
             this.ViewError_MenuItem.Size = new System.Drawing.Size(109, 36);
             this.ViewError_MenuItem.TabIndex = 4;
             this.ViewError_MenuItem.Text = "View Error -F4";
-            this.ViewError_MenuItem.Click += new System.EventHandler(this.ViewResponses_MenuItem_Click);
+            this.ViewError_MenuItem.Click += new System.EventHandler(this.ViewError_MenuItem_Click);
             // 
             // ErrorJob_Inquiry
             // 
@@ -339,9 +339,9 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
             this.KeyPreview = true;
             this.Name = "ErrorJob_Inquiry";
             this.Text = "Error Submission";
-            this.Load += new System.EventHandler(this.NewInquiry_Load);
-            this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.RegisteredJob_Inquiry_KeyUp);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.RegisteredJob_Inquiry_KeyDown);
+            this.Load += new System.EventHandler(this.ErrorJob_Inquiry_Load);
+            this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.ErrorJob_Inquiry_KeyUp);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ErrorJob_Inquiry_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).EndInit();
             this.groupControl1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.grid_SendJob)).EndInit();
@@ -407,7 +407,7 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
 
 		}
 
-		private void NewInquiry_Load(object sender, System.EventArgs e)
+		private void ErrorJob_Inquiry_Load(object sender, System.EventArgs e)
 		{
 			mPointer[0] = -1;
 			CDSConnect.DBDataset = CDS_DBDataset;
@@ -540,12 +540,12 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
 			}
 		}
 
-		private void ViewResponses_MenuItem_Click(object sender, System.EventArgs e)
+		private void ViewError_MenuItem_Click(object sender, System.EventArgs e)
 		{
 			ViewResp_Menu();
 		}
 
-		private void RegisteredJob_Inquiry_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void ErrorJob_Inquiry_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			// Indicate that the key is pressed.
 			string KeyName = e.KeyCode.ToString().ToUpper();
@@ -599,7 +599,7 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
 			}
 		}
 
-		private void RegisteredJob_Inquiry_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void ErrorJob_Inquiry_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			int RowIndex;
 			string KeyName = e.KeyCode.ToString().ToUpper();

@@ -115,7 +115,7 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
 
 		#region Connection
 		
-		private void NewInquiry_Load(object sender, System.EventArgs e)
+		private void PendingResp_Inquiry_Load(object sender, System.EventArgs e)
 		{
 			// -1 marks that no row is ticked yet, as used by the check-box click handler.
 			mPointer[0] = -1;
@@ -293,7 +293,7 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
 		}
 
 		#region Keydown
-		private void RegisteredJob_Inquiry_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void PendingResp_Inquiry_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 
 			string KeyPunch ;
@@ -346,7 +346,7 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
 			}
 		}
 
-		private void RegisteredJob_Inquiry_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void PendingResp_Inquiry_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			string KeyPunch ;
 			KeyPunch = e.KeyCode.ToString().ToUpper() ;
@@ -769,9 +769,9 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
 			this.KeyPreview = true;
 			this.Name = "PendingResp_Inquiry";
 			this.Text = "Pending Job Listing";
-			this.Load += new System.EventHandler(this.NewInquiry_Load);
-			this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.RegisteredJob_Inquiry_KeyUp);
-			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.RegisteredJob_Inquiry_KeyDown);
+			this.Load += new System.EventHandler(this.PendingResp_Inquiry_Load);
+			this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.PendingResp_Inquiry_KeyUp);
+			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.PendingResp_Inquiry_KeyDown);
 			((System.ComponentModel.ISupportInitialize)(this.groupControl1)).EndInit();
 			this.groupControl1.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.grid_SendJob)).EndInit();

@@ -74,7 +74,7 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
             mPointer[0] = -1;
         }
 
-        private void NewInquiry_Load(object sender, EventArgs e)
+        private void RegisteredJob_Inquiry_Load(object sender, EventArgs e)
         {
             mPointer[0] = -1;
 
@@ -672,7 +672,7 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
             this.KeyPreview = true;
             this.Name = "RegisteredJob_Inquiry";
             this.Text = "K8 - Registerd Job";
-            this.Load += new System.EventHandler(this.NewInquiry_Load);
+            this.Load += new System.EventHandler(this.RegisteredJob_Inquiry_Load);
             this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.RegisteredJob_Inquiry_KeyUp);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.RegisteredJob_Inquiry_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).EndInit();
