@@ -277,7 +277,7 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
             // Every pick is cleared first, so after this call at most the focused row is ticked.
             Tools.Clear_RowSelect(TableList, ref CDSConnect.DBDataset);                        
 
-            int lRowHandle = System.Convert.ToInt32(bandedGridView1.FocusedRowHandle);
+            int lRowHandle = bandedGridView1.FocusedRowHandle;
             
             // A negative handle means no data row has focus, for example on the auto filter row.
             // In that case nothing is picked.
@@ -467,7 +467,7 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
             // pick.
             Tools.Clear_RowSelect(TableList, ref CDSConnect.DBDataset);
 
-            int lRowHandle = System.Convert.ToInt32(bandedGridView1.FocusedRowHandle);
+            int lRowHandle = bandedGridView1.FocusedRowHandle;
             
             if (lRowHandle < 0)
             {

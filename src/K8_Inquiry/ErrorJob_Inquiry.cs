@@ -501,7 +501,7 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
             Library_Resources.Tools.Clear_RowSelect(TableList,ref CDSConnect.DBDataset);
   
 			int FocusRowHandle;
-			FocusRowHandle = Convert.ToInt32(bandedGridView1.FocusedRowHandle);
+			FocusRowHandle = bandedGridView1.FocusedRowHandle;
 
 			if (FocusRowHandle < 0)
 				return;
@@ -606,7 +606,7 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
 			switch(KeyName)
 			{
 				case "SPACE":
-					RowIndex = Convert.ToInt32(bandedGridView1.FocusedRowHandle);
+					RowIndex = bandedGridView1.FocusedRowHandle;
 					if(RowIndex >= 0)
 					{
 						Select_TableRow();
@@ -625,7 +625,7 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
 		{
 			SolvoRio.Library_Resources.Tools.Clear_RowSelect(TableList, ref CDSConnect.DBDataset); 
 			int RowIndex;
-			RowIndex = Convert.ToInt32(bandedGridView1.FocusedRowHandle);
+			RowIndex = bandedGridView1.FocusedRowHandle;
 			if (RowIndex >= 0)
 			{
 				System.Data.DataRow FocusRow = bandedGridView1.GetFocusedDataRow();

@@ -250,7 +250,7 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
 			DataRow dRow ;
 			// Every row is cleared before the focused one is ticked, so one SELECT stays true.
 			Tools.Clear_RowSelect(TableList,ref CDSConnect.DBDataset);
-			int sel= Convert.ToInt32(bandedGridView1 .FocusedRowHandle) ;
+			int sel= bandedGridView1.FocusedRowHandle ;
 			// A negative handle means no data row is focused, for example the auto-filter row.
 			// Nothing is then ticked.
 			if(sel<0)
@@ -393,7 +393,7 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
 		{
 			// Clearing first keeps a single ticked row after a mouse click.
 			Tools.Clear_RowSelect(TableList,ref CDSConnect.DBDataset);
-			int sel= Convert.ToInt32(bandedGridView1 .FocusedRowHandle) ;
+			int sel= bandedGridView1.FocusedRowHandle ;
 			if(sel< 0) 
 				return ;
 

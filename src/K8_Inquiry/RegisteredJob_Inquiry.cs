@@ -215,7 +215,7 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
         private void Select_TableRow()
         {
             Tools.Clear_RowSelect(TableList, ref CDSConnect.DBDataset);
-            int rowPosition = Convert.ToInt32(bandedGridView1.FocusedRowHandle);
+            int rowPosition = bandedGridView1.FocusedRowHandle;
 
             // Negative handles, such as the auto filter row, are not data rows and are skipped.
             if (rowPosition < 0) return;
@@ -320,7 +320,7 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
                 // Space marks the focused row and opens its responses in one step. It is handled
                 // on KeyUp so it does not clash with the KeyDown shortcuts.
                 case "SPACE":
-                        int rowPosition = Convert.ToInt32(bandedGridView1.FocusedRowHandle);
+                        int rowPosition = bandedGridView1.FocusedRowHandle;
 
                         if (rowPosition >= 0)
                         {
@@ -343,7 +343,7 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
         {            
             Tools.Clear_RowSelect(TableList, ref CDSConnect.DBDataset);
 
-            int rowPosition = Convert.ToInt32(bandedGridView1.FocusedRowHandle);
+            int rowPosition = bandedGridView1.FocusedRowHandle;
 
             // Clicks on the filter row or outside the data rows leave nothing picked.
             if (rowPosition >= 0)
