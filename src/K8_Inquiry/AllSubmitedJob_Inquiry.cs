@@ -299,7 +299,7 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
         {                       
             bool lTrue = false;
 
-            string lMenu_Name = "";
+            string lRegister_No = "";
 
             DataRow[] lDataRows;
             lDataRows = CDS_DBDataset.Tables[TableList].Select("SELECT = 'true'");
@@ -312,8 +312,8 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
                 
                 // An empty registration number is taken to mean customs has not answered yet. In
                 // that case the response screen is not opened.
-                lMenu_Name = Tools_DBColumn<string>.FormatValue(lDataRows[0]["AA_REGNo"], "");
-                if (lMenu_Name != "")
+                lRegister_No = Tools_DBColumn<string>.FormatValue(lDataRows[0]["AA_REGNo"], "");
+                if (lRegister_No != "")
                 {
                     JobKey.BranchID = GlobalParameter.BranchID;
                     JobKey.Job_No = lDataRows[0]["Job_NO"].ToString();
@@ -376,9 +376,9 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
         private void repositoryItemCheckEdit1_Click(object sender, System.EventArgs e)
         {
             // The focused row's index in the table, -1 when no data row has focus (nothing is picked).
-            int lRowHandle = CDSConnect.DBDataset.Tables[TableList].Rows.IndexOf(bandedGridView1.GetFocusedDataRow());
+            int lRowIndex = CDSConnect.DBDataset.Tables[TableList].Rows.IndexOf(bandedGridView1.GetFocusedDataRow());
             int lRowCounts = CDSConnect.DBDataset.Tables[TableList].Rows.Count;
-            if (lRowHandle < 0)
+            if (lRowIndex < 0)
             {
                 return;
             }
@@ -386,10 +386,10 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
             if (mPointer[0] < 0) 
             {                
                 DataRow lRow;
-                lRow = CDSConnect.DBDataset.Tables[TableList].Rows[lRowHandle];
+                lRow = CDSConnect.DBDataset.Tables[TableList].Rows[lRowIndex];
                 lRow["SELECT"] = true;
 
-                mPointer[0] = lRowHandle;
+                mPointer[0] = lRowIndex;
             }
             else
             {
@@ -397,22 +397,22 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
                 // index is recorded.
                 if (mPointer.Length > 0 && mPointer[0] < lRowCounts)
                 {
-                    if (mPointer[0] != lRowHandle)
+                    if (mPointer[0] != lRowIndex)
                     {
                         DataRow lRow;
                         lRow = CDSConnect.DBDataset.Tables[TableList].Rows[mPointer[0]];
                         lRow["SELECT"] = false;
 
-                        mPointer[0] = lRowHandle;
+                        mPointer[0] = lRowIndex;
                     }
 
                     DataRow lRowHold;
-                    lRowHold = CDSConnect.DBDataset.Tables[TableList].Rows[lRowHandle];
+                    lRowHold = CDSConnect.DBDataset.Tables[TableList].Rows[lRowIndex];
                     lRowHold["SELECT"] = true;
                 }
                 else
                 {
-                    mPointer[0] = lRowHandle;
+                    mPointer[0] = lRowIndex;
                 }
             }                                                            
         }

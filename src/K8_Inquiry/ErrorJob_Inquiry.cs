@@ -565,36 +565,36 @@ namespace SolvoRio.VELNENIA.K8_Inquiry
 
 		private void repositoryItemCheckEdit1_Click(object sender, System.EventArgs e)
 		{
-			int FocusRowHandle;
+			int FocusRowIndex;
 			// The focused row's index in the table, -1 when no data row has focus (nothing is picked).
-			FocusRowHandle = CDSConnect.DBDataset.Tables[TableList].Rows.IndexOf(bandedGridView1.GetFocusedDataRow());
+			FocusRowIndex = CDSConnect.DBDataset.Tables[TableList].Rows.IndexOf(bandedGridView1.GetFocusedDataRow());
 			int lCount = CDSConnect.DBDataset.Tables[TableList].Rows.Count;
-			if(FocusRowHandle < 0)
+			if(FocusRowIndex < 0)
 				return;
 			// Check: To turn off last pointer
 			if(mPointer[0] < 0)
 			{
-				DataRow SelectRow = CDSConnect.DBDataset.Tables[TableList].Rows[FocusRowHandle];
+				DataRow SelectRow = CDSConnect.DBDataset.Tables[TableList].Rows[FocusRowIndex];
 				SelectRow["SELECT"] = true;
-				mPointer[0] = FocusRowHandle;
+				mPointer[0] = FocusRowIndex;
 				return;
 			}
 			if(mPointer.Length > 0 && mPointer[0] < lCount)
 			{
-				if(mPointer[0] != FocusRowHandle)
+				if(mPointer[0] != FocusRowIndex)
 				{
 					DataRow LastRow = CDSConnect.DBDataset.Tables[TableList].Rows[mPointer[0]];
 					LastRow["SELECT"] = false;
-					mPointer[0] = FocusRowHandle;
+					mPointer[0] = FocusRowIndex;
 				}
-				DataRow CurrentRow = CDSConnect.DBDataset.Tables[TableList].Rows[FocusRowHandle];
+				DataRow CurrentRow = CDSConnect.DBDataset.Tables[TableList].Rows[FocusRowIndex];
 				CurrentRow["SELECT"] = true;
 				return;
 			}
 			else
 			{
 				// First Select row
-				mPointer[0] = FocusRowHandle;
+				mPointer[0] = FocusRowIndex;
 				return;
 			}
 		}
