@@ -8,9 +8,9 @@ using Xunit;
 namespace SolvoRio.VELNENIA.Tests
 {
     /// <summary>The row a handler reads is the row shown at the focused handle, once the grid is filtered.</summary>
-    public class SlipTests
+    public class FilteredGridTests
     {
-        public SlipTests() { TestDb.Jobs(); }
+        public FilteredGridTests() { TestDb.Jobs(); }
 
         [Fact]
         public void Space_InAFilteredGrid_OpensTheResponsesOfTheRowUnderTheCursor()
